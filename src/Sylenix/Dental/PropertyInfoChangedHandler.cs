@@ -1,0 +1,6 @@
+using System;
+
+namespace Sylenix.Dental {
+    public delegate void PropertyInfoChangedHandler(Object sender, string propertyName);
+    
+}
