@@ -76,6 +76,8 @@ namespace Sylenix.Dental
     String mMsgId;
     LocString mLoc;
     MessageSeverity mSev;
+
+    internal ObjectMessageItem(String id, LocString msg, MessageSeverity sev) { mMsgId = id; mLoc = msg; mSev = sev; }
   }
 
   public sealed partial class ObjectMessages : WrappedUnmanaged, System.Collections.Generic.IEnumerable<ObjectMessageItem>
