@@ -60,5 +60,7 @@ public unsafe class ObjectMessagesTests
         Assert.True(mesial.CompareTo(new EnumItem(3, null)) < 0);
         Assert.Equal(-1, mesial.CompareTo(null));
         Assert.Equal(-1, mesial.CompareTo(2));
+        Assert.False(new EnumItem(null, null).Equals(mesial));
+        Assert.True(new EnumItem(null, null).Equals(new EnumItem(null, null)));
     }
 }

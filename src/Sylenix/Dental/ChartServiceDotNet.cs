@@ -136,7 +136,7 @@ namespace Sylenix.Dental
       System.IComparable li = l as System.IComparable;
       System.IComparable ri = r as System.IComparable;
 
-      return (li!=null && ri!=null) ? li.CompareTo(ri) : (l.Equals(r) ? 0 : -1);
+      return (li!=null && ri!=null) ? li.CompareTo(ri) : (Object.Equals(l, r) ? 0 : -1);
     }
 
     public sealed override bool Equals(Object obj) { return CompareTo(obj)==0; }
