@@ -383,7 +383,7 @@ internal static unsafe partial class Module1
     }
 
     [global::System.Security.SecuritySafeCritical]
-    internal static unsafe Sylenix.Dental.DomainObject GetDomainObject(msclr.xn* d)
+    internal static unsafe Sylenix.Dental.DomainObject GetDomainObject(msclr.DomainObjectGcRoot* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -391,7 +391,7 @@ internal static unsafe partial class Module1
     }
 
     [global::System.Security.SecuritySafeCritical]
-    internal static unsafe Sylenix.Dental.DomainObject GetDomainObjectCopy(msclr.xn* d)
+    internal static unsafe Sylenix.Dental.DomainObject GetDomainObjectCopy(msclr.DomainObjectGcRoot* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -400,7 +400,7 @@ internal static unsafe partial class Module1
 
     [global::System.Diagnostics.DebuggerStepThrough]
     [global::System.Security.SecurityCritical]
-    internal static unsafe void FreeGcHandle(msclr.xn* d)
+    internal static unsafe void FreeGcHandle(msclr.DomainObjectGcRoot* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -409,7 +409,7 @@ internal static unsafe partial class Module1
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe msclr.xn* AssignGcHandle(msclr.xn* d, msclr.xn* r)
+    internal static unsafe msclr.DomainObjectGcRoot* AssignGcHandle(msclr.DomainObjectGcRoot* d, msclr.DomainObjectGcRoot* r)
     {
         global::System.IntPtr sourcePtr = new global::System.IntPtr(*(long*)r);
         global::System.Runtime.InteropServices.GCHandle source = (global::System.Runtime.InteropServices.GCHandle)sourcePtr;
@@ -418,7 +418,7 @@ internal static unsafe partial class Module1
         return d;
     }
 
-    internal static unsafe msclr.xn* AssignGcHandle(msclr.xn* d, Sylenix.Dental.DomainObject t)
+    internal static unsafe msclr.DomainObjectGcRoot* AssignGcHandle(msclr.DomainObjectGcRoot* d, Sylenix.Dental.DomainObject t)
     {
         global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         *(long*)d = handlePtr.ToInt64();
@@ -823,7 +823,7 @@ internal static unsafe partial class Module1
     }
 
     [global::System.Security.SecuritySafeCritical]
-    internal static unsafe Sylenix.Dental.ObjectMessages GetObjectMessages(msclr.yl* d)
+    internal static unsafe Sylenix.Dental.ObjectMessages GetObjectMessages(msclr.ObjectMessagesGcRoot* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -831,7 +831,7 @@ internal static unsafe partial class Module1
     }
 
     [global::System.Security.SecuritySafeCritical]
-    internal static unsafe Sylenix.Dental.ObjectMessages GetObjectMessagesCopy(msclr.yl* d)
+    internal static unsafe Sylenix.Dental.ObjectMessages GetObjectMessagesCopy(msclr.ObjectMessagesGcRoot* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -840,7 +840,7 @@ internal static unsafe partial class Module1
 
     [global::System.Diagnostics.DebuggerStepThrough]
     [global::System.Security.SecurityCritical]
-    internal static unsafe void FreeMsclrYl(msclr.yl* d)
+    internal static unsafe void FreeGcHandle(msclr.ObjectMessagesGcRoot* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -849,7 +849,7 @@ internal static unsafe partial class Module1
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe msclr.yl* AssignMsclrYl(msclr.yl* d, msclr.yl* r)
+    internal static unsafe msclr.ObjectMessagesGcRoot* AssignGcHandle(msclr.ObjectMessagesGcRoot* d, msclr.ObjectMessagesGcRoot* r)
     {
         global::System.IntPtr sourcePtr = new global::System.IntPtr(*(long*)r);
         global::System.Runtime.InteropServices.GCHandle source = (global::System.Runtime.InteropServices.GCHandle)sourcePtr;
@@ -858,7 +858,7 @@ internal static unsafe partial class Module1
         return d;
     }
 
-    internal static unsafe msclr.yl* AssignObjectMessages(msclr.yl* d, Sylenix.Dental.ObjectMessages t)
+    internal static unsafe msclr.ObjectMessagesGcRoot* AssignObjectMessages(msclr.ObjectMessagesGcRoot* d, Sylenix.Dental.ObjectMessages t)
     {
         global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         *(long*)d = handlePtr.ToInt64();
@@ -995,7 +995,7 @@ internal static unsafe partial class Module1
     }
 
     [global::System.Security.SecuritySafeCritical]
-    internal static unsafe Sylenix.Dental.Properties GetProperties(msclr.aag* d)
+    internal static unsafe Sylenix.Dental.Properties GetProperties(msclr.PropertiesGcRoot* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -1003,7 +1003,7 @@ internal static unsafe partial class Module1
     }
 
     [global::System.Security.SecuritySafeCritical]
-    internal static unsafe Sylenix.Dental.Properties GetPropertiesCopy(msclr.aag* d)
+    internal static unsafe Sylenix.Dental.Properties GetPropertiesCopy(msclr.PropertiesGcRoot* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -1012,7 +1012,7 @@ internal static unsafe partial class Module1
 
     [global::System.Diagnostics.DebuggerStepThrough]
     [global::System.Security.SecurityCritical]
-    internal static unsafe void FreeMsclrAag(msclr.aag* d)
+    internal static unsafe void FreeGcHandle(msclr.PropertiesGcRoot* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -1021,7 +1021,7 @@ internal static unsafe partial class Module1
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe msclr.aag* AssignMsclrAag(msclr.aag* d, msclr.aag* r)
+    internal static unsafe msclr.PropertiesGcRoot* AssignGcHandle(msclr.PropertiesGcRoot* d, msclr.PropertiesGcRoot* r)
     {
         global::System.IntPtr sourcePtr = new global::System.IntPtr(*(long*)r);
         global::System.Runtime.InteropServices.GCHandle source = (global::System.Runtime.InteropServices.GCHandle)sourcePtr;
@@ -1030,7 +1030,7 @@ internal static unsafe partial class Module1
         return d;
     }
 
-    internal static unsafe msclr.aag* AssignProperties(msclr.aag* d, Sylenix.Dental.Properties t)
+    internal static unsafe msclr.PropertiesGcRoot* AssignProperties(msclr.PropertiesGcRoot* d, Sylenix.Dental.Properties t)
     {
         global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         *(long*)d = handlePtr.ToInt64();
@@ -1103,7 +1103,7 @@ internal static unsafe partial class Module1
 
     [global::System.Diagnostics.DebuggerStepThrough]
     [global::System.Security.SecurityCritical]
-    internal static unsafe void FreeMsclrAar(msclr.ManagedPointerIterator* d)
+    internal static unsafe void FreeGcHandle(msclr.ManagedPointerIterator* d)
     {
         global::System.IntPtr handlePtr = new global::System.IntPtr(*(long*)d);
         global::System.Runtime.InteropServices.GCHandle handle = (global::System.Runtime.InteropServices.GCHandle)handlePtr;

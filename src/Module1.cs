@@ -449,14 +449,14 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe object GcRootTarget(msclr.hf* this_0)
+    internal static unsafe object GcRootTarget(msclr.GcRoot* this_0)
     {
         IntPtr handlePointer = new IntPtr(*(long*)this_0);
         GCHandle handle = (GCHandle)handlePointer;
         return handle.Target;
     }
 
-    internal static unsafe msclr.hf* GcRootAssign(msclr.hf* this_0, msclr.hf* r)
+    internal static unsafe msclr.GcRoot* GcRootAssign(msclr.GcRoot* this_0, msclr.GcRoot* r)
     {
         object obj = GcRootTarget(r);
         IntPtr handlePointer = new IntPtr(*(long*)this_0);
@@ -467,7 +467,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(msclr.hf* this_0)
+    internal static unsafe void GcRootFree(msclr.GcRoot* this_0)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)this_0);
         handle.Free();
@@ -475,7 +475,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe msclr.hf* InitGcRoot(msclr.hf* this_0, msclr.hf* r)
+    internal static unsafe msclr.GcRoot* InitGcRoot(msclr.GcRoot* this_0, msclr.GcRoot* r)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)r);
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(handle.Target);
@@ -626,7 +626,7 @@ internal partial class Module1
         return (std.mj*)this_0;
     }
 
-    internal static unsafe msclr.hf* InitGcRoot(msclr.hf* this_0, object t)
+    internal static unsafe msclr.GcRoot* InitGcRoot(msclr.GcRoot* this_0, object t)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)this_0 = (long)intPtr.ToPointer();

@@ -249,7 +249,7 @@ internal static unsafe partial class Module1
 
     internal static void DestroyManagedCreator(Sylenix.Utils.managedObjectCreatorBase* c)
     {
-        if (c->_Creator != IntPtr.Zero) GcRootFree((msclr.hf*)c);
+        if (c->_Creator != IntPtr.Zero) GcRootFree((msclr.GcRoot*)c);
     }
 
     internal static void DestroyMesh3d(Geometry.mesh3d* m) { Release(m); }

@@ -35,10 +35,10 @@ namespace Sylenix.Utils
 namespace msclr
 {
     // gcroot<T>: a GCHandle to a managed object, held by native code.
-    struct hf { internal IntPtr _Handle; }
-    struct xn { internal IntPtr _Handle; }
-    struct yl { internal IntPtr _Handle; }
-    struct aag { internal IntPtr _Handle; }
+    struct GcRoot { internal IntPtr _Handle; }
+    struct DomainObjectGcRoot { internal IntPtr _Handle; }
+    struct ObjectMessagesGcRoot { internal IntPtr _Handle; }
+    struct PropertiesGcRoot { internal IntPtr _Handle; }
     struct ManagedPointerIterator { internal IntPtr _Handle; }
 }
 

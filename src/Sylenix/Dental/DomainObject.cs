@@ -54,7 +54,7 @@ namespace Sylenix.Dental
   unsafe struct domainObjectObserver
   {
     internal fmdental.observer mBase;
-    internal msclr.xn mWrapper;
+    internal msclr.DomainObjectGcRoot mWrapper;
     internal fmdental.domainObject *mpObject;
 
     static DomainObject wrapper(fmdental.observer *o) { return Module1.GetDomainObject(&((domainObjectObserver*)o)->mWrapper); }

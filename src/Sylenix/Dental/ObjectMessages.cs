@@ -44,7 +44,7 @@ namespace Sylenix.Dental
     unsafe void removeObserver() {
       if (mpObserver==null) return;
       mpObserver->mpObject->removeObserver(&mpObserver->mBase);
-      Module1.FreeMsclrYl(&mpObserver->mWrapper);
+      Module1.FreeGcHandle(&mpObserver->mWrapper);
       Module1.delete(mpObserver, (ulong)sizeof(objectMessagesObserver));
       mpObserver = null;
     }
@@ -55,7 +55,7 @@ namespace Sylenix.Dental
   unsafe struct objectMessagesObserver
   {
     internal fmdental.observer mBase;
-    internal msclr.yl mWrapper;
+    internal msclr.ObjectMessagesGcRoot mWrapper;
     internal veltezo.objectMessages *mpObject;
 
     internal static void messagesChanged(fmdental.observer *o) {

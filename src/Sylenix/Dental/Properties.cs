@@ -76,7 +76,7 @@ namespace Sylenix.Dental
     unsafe void removeObserver() {
       if (mpObserver==null) return;
       mpObserver->mpObject->removeObserver(&mpObserver->mBase);
-      Module1.FreeMsclrAag(&mpObserver->mWrapper);
+      Module1.FreeGcHandle(&mpObserver->mWrapper);
       Module1.delete(mpObserver, (ulong)sizeof(propertiesObserver));
       mpObserver = null;
     }
@@ -96,7 +96,7 @@ namespace Sylenix.Dental
   unsafe struct propertiesObserver
   {
     internal fmdental.observer mBase;
-    internal msclr.aag mWrapper;
+    internal msclr.PropertiesGcRoot mWrapper;
     internal fmdental.domainObject *mpObject;
 
     internal static void propertyInfoChanged(fmdental.observer *o, string pn) {
