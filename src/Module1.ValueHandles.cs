@@ -106,7 +106,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotA* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.ful(((fm.genericValue.GenericValueSlotA*) slot), self);
+				result = Module1.ful(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -133,7 +133,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZz* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fur(((fm.genericValue.GenericValueSlotZz*) slot), self);
+				result = Module1.fur(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -160,7 +160,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZy* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fux(((fm.genericValue.GenericValueSlotZy*) slot), self);
+				result = Module1.fux(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -187,7 +187,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZx* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fvd(((fm.genericValue.GenericValueSlotZx*) slot), self);
+				result = Module1.fvd(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -214,7 +214,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZw* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fvj(((fm.genericValue.GenericValueSlotZw*) slot), self);
+				result = Module1.fvj(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -241,7 +241,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZv* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fvp(((fm.genericValue.GenericValueSlotZv*) slot), self);
+				result = Module1.fvp(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -268,7 +268,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZu* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fvv(((fm.genericValue.GenericValueSlotZu*) slot), self);
+				result = Module1.fvv(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -295,7 +295,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZt* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fwb(((fm.genericValue.GenericValueSlotZt*) slot), self);
+				result = Module1.fwb(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -322,7 +322,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZs* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fwh(((fm.genericValue.GenericValueSlotZs*) slot), self);
+				result = Module1.fwh(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -349,7 +349,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZr* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fwn(((fm.genericValue.GenericValueSlotZr*) slot), self);
+				result = Module1.fwn(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -376,7 +376,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZq* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fwt(((fm.genericValue.GenericValueSlotZq*) slot), self);
+				result = Module1.fwt(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -403,7 +403,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZp* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fwz(((fm.genericValue.GenericValueSlotZp*) slot), self);
+				result = Module1.fwz(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -430,7 +430,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZo* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fxf(((fm.genericValue.GenericValueSlotZo*) slot), self);
+				result = Module1.fxf(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -457,7 +457,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZn* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fxl(((fm.genericValue.GenericValueSlotZn*) slot), self);
+				result = Module1.fxl(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -484,7 +484,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZm* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fxr(((fm.genericValue.GenericValueSlotZm*) slot), self);
+				result = Module1.fxr(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -511,7 +511,7 @@ internal partial class Module1 {
 		fm.genericValue.GenericValueSlotZl* result;
 		try {
 			if ((slot != null)) {
-				result = Module1.fxx(((fm.genericValue.GenericValueSlotZl*) slot), self);
+				result = Module1.fxx(slot, self);
 				constructed = true;
 			} else {
 				result = null;
@@ -529,7 +529,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbo(fm.ValueHandleAbo* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbo(fm.ValueHandleAbo* self) {
@@ -537,7 +537,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbp(fm.ValueHandleAbp* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbp(fm.ValueHandleAbp* self) {
@@ -545,7 +545,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbq(fm.ValueHandleAbq* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbq(fm.ValueHandleAbq* self) {
@@ -553,7 +553,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbr(fm.ValueHandleAbr* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbr(fm.ValueHandleAbr* self) {
@@ -561,7 +561,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbs(fm.ValueHandleAbs* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbs(fm.ValueHandleAbs* self) {
@@ -569,7 +569,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbt(fm.ValueHandleAbt* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbt(fm.ValueHandleAbt* self) {
@@ -577,7 +577,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbu(fm.ValueHandleAbu* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbu(fm.ValueHandleAbu* self) {
@@ -585,7 +585,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbv(fm.ValueHandleAbv* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbv(fm.ValueHandleAbv* self) {
@@ -593,7 +593,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbw(fm.ValueHandleAbw* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbw(fm.ValueHandleAbw* self) {
@@ -601,7 +601,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbx(fm.ValueHandleAbx* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbx(fm.ValueHandleAbx* self) {
@@ -609,7 +609,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAby(fm.ValueHandleAby* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAby(fm.ValueHandleAby* self) {
@@ -617,7 +617,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAbz(fm.ValueHandleAbz* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAbz(fm.ValueHandleAbz* self) {
@@ -625,7 +625,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAca(fm.ValueHandleAca* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAca(fm.ValueHandleAca* self) {
@@ -633,7 +633,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAcb(fm.ValueHandleAcb* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAcb(fm.ValueHandleAcb* self) {
@@ -641,7 +641,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAcc(fm.ValueHandleAcc* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAcc(fm.ValueHandleAcc* self) {
@@ -649,7 +649,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAcd(fm.ValueHandleAcd* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAcd(fm.ValueHandleAcd* self) {
@@ -657,7 +657,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAce(fm.ValueHandleAce* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAce(fm.ValueHandleAce* self) {
@@ -665,7 +665,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe bool HasValueAcf(fm.ValueHandleAcf* self) {
-		return (((*(long*) self) != 0L) ? true : false);
+		return ((*(long*) self) != 0L);
 	}
 
 	internal static unsafe void ResetValueAcf(fm.ValueHandleAcf* self) {
@@ -673,11 +673,11 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void MoveElementsDirect(std.StdContainer* self, fm.NativeElement* _First, fm.NativeElement* _Last, fm.NativeElement* _Dest) {
-		Module1.goc(((fm.NativeElement*) _First), ((fm.NativeElement*) _Last), ((fm.NativeElement*) _Dest), ((std.StdIterator*) self));
+		Module1.goc(_First, _Last, _Dest, ((std.StdIterator*) self));
 	}
 
 	internal static unsafe fm.NativeElement* MoveElementsTo(std.StdContainer* self, fm.NativeElement* _First, fm.NativeElement* _Last, fm.NativeElement* _Dest) {
-		return Module1.gnu(((fm.NativeElement*) _First), ((fm.NativeElement*) _Last), ((fm.NativeElement*) _Dest), ((std.StdIterator*) self));
+		return Module1.gnu(_First, _Last, _Dest, ((std.StdIterator*) self));
 	}
 
 	internal static unsafe ulong MaxElementCount(std.StdContainer* self) {
@@ -690,11 +690,10 @@ internal partial class Module1 {
 		}
 
 		ulong byteCount = _Count * 16UL;
-		bool hasBytes = (byteCount != 0UL);
 		void *block;
 		if ((byteCount >= 4096UL)) {
 			block = Module1.eyb(byteCount);
-		} else if ((hasBytes == true)) {
+		} else if ((byteCount != 0UL)) {
 			block = Module1.@new(byteCount);
 		} else {
 			block = null;
@@ -715,11 +714,11 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void MoveRangeAlloc(std.OpaqueBlockA* self, msclr.ManagedPointerIterator* _First, msclr.ManagedPointerIterator* _Last, msclr.ManagedPointerIterator* _Dest) {
-		Module1.gog(((msclr.ManagedPointerIterator*) _First), ((msclr.ManagedPointerIterator*) _Last), ((msclr.ManagedPointerIterator*) _Dest), ((std.StdAllocatorTag*) self));
+		Module1.gog(_First, _Last, _Dest, ((std.StdAllocatorTag*) self));
 	}
 
 	internal static unsafe msclr.ManagedPointerIterator* MoveRangeTo(std.OpaqueBlockA* self, msclr.ManagedPointerIterator* _First, msclr.ManagedPointerIterator* _Last, msclr.ManagedPointerIterator* _Dest) {
-		return Module1.gny(((msclr.ManagedPointerIterator*) _First), ((msclr.ManagedPointerIterator*) _Last), ((msclr.ManagedPointerIterator*) _Dest), ((std.StdAllocatorTag*) self));
+		return Module1.gny(_First, _Last, _Dest, ((std.StdAllocatorTag*) self));
 	}
 
 	internal static unsafe ulong MaxRangeCount(std.OpaqueBlockA* self) {
@@ -732,11 +731,10 @@ internal partial class Module1 {
 		}
 
 		ulong byteCount = _Count * 8UL;
-		bool hasBytes = (byteCount != 0UL);
 		void *block;
 		if ((byteCount >= 4096UL)) {
 			block = Module1.eyb(byteCount);
-		} else if ((hasBytes == true)) {
+		} else if ((byteCount != 0UL)) {
 			block = Module1.@new(byteCount);
 		} else {
 			block = null;
@@ -950,7 +948,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void MoveElementsWithTag(std.StdContainer* self, fm.NativeElement* _First, fm.NativeElement* _Last, fm.NativeElement* _Dest, std.ee tag) {
-		Module1.goc(((fm.NativeElement*) _First), ((fm.NativeElement*) _Last), ((fm.NativeElement*) _Dest), ((std.StdIterator*) self));
+		Module1.goc(_First, _Last, _Dest, ((std.StdIterator*) self));
 	}
 
 	internal static unsafe ulong MaxElementCountTagged(std.StdIterator* allocator) {
@@ -962,7 +960,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void MoveRangeWithTag(std.OpaqueBlockA* self, msclr.ManagedPointerIterator* _First, msclr.ManagedPointerIterator* _Last, msclr.ManagedPointerIterator* _Dest, std.ee tag) {
-		Module1.gog(((msclr.ManagedPointerIterator*) _First), ((msclr.ManagedPointerIterator*) _Last), ((msclr.ManagedPointerIterator*) _Dest), ((std.StdAllocatorTag*) self));
+		Module1.gog(_First, _Last, _Dest, ((std.StdAllocatorTag*) self));
 	}
 
 	internal static unsafe ulong MaxRangeCountTagged(std.StdAllocatorTag* allocator) {
@@ -990,45 +988,45 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void DeleteBool(fm.BoolBuffer* self, bool* p) {
-		Module1.delete(((void*) p), 1UL);
+		Module1.delete(p, 1UL);
 	}
 
 	internal static unsafe void DeleteShort(fm.ShortBuffer* self, short* p) {
-		Module1.delete(((void*) p), 2UL);
+		Module1.delete(p, 2UL);
 	}
 
 	internal static unsafe void DeleteInt(fm.IntBuffer* self, int* p) {
-		Module1.delete(((void*) p), 4UL);
+		Module1.delete(p, 4UL);
 	}
 
 	internal static unsafe void DeleteIntB(fm.IntBufferB* self, int* p) {
-		Module1.delete(((void*) p), 4UL);
+		Module1.delete(p, 4UL);
 	}
 
 	internal static unsafe void DeleteUShort(fm.UShortBuffer* self, ushort* p) {
-		Module1.delete(((void*) p), 2UL);
+		Module1.delete(p, 2UL);
 	}
 
 	internal static unsafe void DeleteUInt(fm.UIntBuffer* self, uint* p) {
-		Module1.delete(((void*) p), 4UL);
+		Module1.delete(p, 4UL);
 	}
 
 	internal static unsafe void DeleteUIntB(fm.UIntBufferB* self, uint* p) {
-		Module1.delete(((void*) p), 4UL);
+		Module1.delete(p, 4UL);
 	}
 
 	internal static unsafe void DeleteFloat(fm.FloatBuffer* self, float* p) {
-		Module1.delete(((void*) p), 4UL);
+		Module1.delete(p, 4UL);
 	}
 
 	internal static unsafe void DeleteDouble(fm.DoubleBuffer* self, double* p) {
-		Module1.delete(((void*) p), 8UL);
+		Module1.delete(p, 8UL);
 	}
 
 	internal static unsafe void DeleteRgbColor(fm.RgbColorBuffer* self, fm.rgbColor* p) {
 		if ((p != null)) {
 			Module1.DestructRgbColor(p);
-			Module1.delete(((void*) p), 3UL);
+			Module1.delete(p, 3UL);
 		}
 
 	}}

@@ -23,7 +23,7 @@ internal static unsafe partial class Module1
         {
             eej();
         }
-        return _Count * (ulong)56UL;
+        return _Count * 56UL;
     }
 
     internal static unsafe std.mq* AsSetNodePointer(std.mq* _Val)
@@ -52,16 +52,16 @@ internal static unsafe partial class Module1
         {
             eej();
         }
-        ulong _Size = (ulong)(_Count * (ulong)80UL);
+        ulong _Size = _Count * 80UL;
         void* pVoid
             ;
-        if (_Size >= (ulong)4096UL)
+        if (_Size >= 4096UL)
         {
             pVoid = eyb(_Size);
         }
         else
         {
-            if (_Size != (ulong)0UL)
+            if (_Size != 0UL)
             {
                 pVoid = @new(_Size);
             }
@@ -187,7 +187,7 @@ internal static unsafe partial class Module1
         {
             eej();
         }
-        return _Count * (ulong)80UL;
+        return _Count * 80UL;
     }
 
     internal static unsafe void* DestroyScStringFree16(std.tg* d, uint A_0)
@@ -420,7 +420,7 @@ internal static unsafe partial class Module1
 
     internal static unsafe msclr.DomainObjectGcRoot* AssignGcHandle(msclr.DomainObjectGcRoot* d, Sylenix.Dental.DomainObject t)
     {
-        global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)d = handlePtr.ToInt64();
         return d;
     }
@@ -428,16 +428,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasFlag(fm.ProcessFlag* d, int fl)
     {
-        bool _Local2;
-        if ((*(int*)d & fl) != 0)
-        {
-            _Local2 = true;
-        }
-        else
-        {
-            _Local2 = false;
-        }
-        return _Local2;
+        return (*(int*)d & fl) != 0;
     }
 
     internal static unsafe void ResetIq(std.iq* d)
@@ -564,13 +555,13 @@ internal static unsafe partial class Module1
         ulong _Size = (ulong)(_Count * 4);
         void* pVoid
             ;
-        if (_Size >= (ulong)4096UL)
+        if (_Size >= 4096UL)
         {
             pVoid = eyb(_Size);
         }
         else
         {
-            if (_Size != (ulong)0UL)
+            if (_Size != 0UL)
             {
                 pVoid = @new(_Size);
             }
@@ -743,9 +734,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsEqualYf(std.yf* d, std.yf* _Right)
     {
-        bool _Local3;
-        _Local3 = (*(long*)d != *(long*)_Right);
-        return _Local3;
+        return (*(long*)d != *(long*)_Right);
     }
 
     internal static unsafe fm.@string* GetStringFromYf(std.yf* d)
@@ -767,9 +756,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsNotEqualYf(std.yf* d, std.yf* _Right)
     {
-        bool _Local3;
-        _Local3 = (*(long*)d == *(long*)_Right);
-        return _Local3;
+        return (*(long*)d == *(long*)_Right);
     }
 
     internal static unsafe std.yf* AdvanceYf(std.yf* d)
@@ -860,7 +847,7 @@ internal static unsafe partial class Module1
 
     internal static unsafe msclr.ObjectMessagesGcRoot* AssignObjectMessages(msclr.ObjectMessagesGcRoot* d, Sylenix.Dental.ObjectMessages t)
     {
-        global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)d = handlePtr.ToInt64();
         return d;
     }
@@ -883,16 +870,13 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsGenericValueNull(fm.genericValue* d)
     {
-        bool _Local3;
-        _Local3 = (*(long*)d == 0L);
-        return _Local3;
+        return (*(long*)d == 0L);
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsScStringEqual(fm.scString* d, char* rhs)
     {
-        bool _Local4 = ((fqh((std.gf*)GetScStringValue(d), rhs) == 0));
-        return _Local4;
+        return (fqh((std.gf*)GetScStringValue(d), rhs) == 0);
     }
 
     internal static unsafe fm.genericValue* AsGenericValueFromEnumItem(fm.metamodel.enumItem* d)
@@ -1032,7 +1016,7 @@ internal static unsafe partial class Module1
 
     internal static unsafe msclr.PropertiesGcRoot* AssignProperties(msclr.PropertiesGcRoot* d, Sylenix.Dental.Properties t)
     {
-        global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)d = handlePtr.ToInt64();
         return d;
     }
@@ -1040,9 +1024,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsEqualAam(std.aam* d, std.aam* _Right)
     {
-        bool _Local3;
-        _Local3 = (*(long*)d != *(long*)_Right);
-        return _Local3;
+        return (*(long*)d != *(long*)_Right);
     }
 
     internal static unsafe fm.metamodel.enumItem* GetEnumItemFromAam(std.aam* d)
@@ -1059,9 +1041,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsEqualAao(std.aao* d, std.aao* _Right)
     {
-        bool _Local3;
-        _Local3 = (*(long*)d != *(long*)_Right);
-        return _Local3;
+        return (*(long*)d != *(long*)_Right);
     }
 
     internal static unsafe fm.NativeElement* GetDxFromAao(std.aao* d)
@@ -1088,9 +1068,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsEqualAas(std.aas* d, std.aas* _Right)
     {
-        bool _Local3;
-        _Local3 = (*(long*)d != *(long*)_Right);
-        return _Local3;
+        return (*(long*)d != *(long*)_Right);
     }
 
     [global::System.Security.SecuritySafeCritical]
@@ -1113,7 +1091,7 @@ internal static unsafe partial class Module1
 
     internal static unsafe msclr.ManagedPointerIterator* AssignPropertyDataConverter(msclr.ManagedPointerIterator* d, Sylenix.Dental.PropertyDataConverter t)
     {
-        global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        global::System.IntPtr handlePtr = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)d = handlePtr.ToInt64();
         return d;
     }
@@ -1132,16 +1110,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasConditionsHm(fm.hm* d)
     {
-        bool _Local2;
-        if (*(long*)d != 0L)
-        {
-            _Local2 = true;
-        }
-        else
-        {
-            _Local2 = false;
-        }
-        return _Local2;
+        return *(long*)d != 0L;
     }
 
     internal static unsafe fm.conditions.condition* GetConditionFromHm(fm.hm* d)
@@ -1191,9 +1160,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsNotEqualAam(std.aam* d, std.aam* _Right)
     {
-        bool _Local3;
-        _Local3 = (*(long*)d == *(long*)_Right);
-        return _Local3;
+        return (*(long*)d == *(long*)_Right);
     }
 
     internal static unsafe std.aam* AdvanceAam(std.aam* d)
@@ -1211,9 +1178,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsNotEqualAao(std.aao* d, std.aao* _Right)
     {
-        bool _Local3;
-        _Local3 = (*(long*)d == *(long*)_Right);
-        return _Local3;
+        return (*(long*)d == *(long*)_Right);
     }
 
     internal static unsafe std.aao* AdvanceAao(std.aao* d)
@@ -1240,9 +1205,7 @@ internal static unsafe partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsNotEqualAas(std.aas* d, std.aas* _Right)
     {
-        bool _Local3;
-        _Local3 = (*(long*)d == *(long*)_Right);
-        return _Local3;
+        return (*(long*)d == *(long*)_Right);
     }
 
     internal static unsafe std.aas* AdvanceAas(std.aas* d)

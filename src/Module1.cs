@@ -27,13 +27,13 @@ internal partial class Module1
 
     internal static unsafe void DestroyExceptionPtr(std.exception_ptr* this_0)
     {
-        __ExceptionPtrDestroy((void*)this_0);
+        __ExceptionPtrDestroy(this_0);
     }
 
     [SpecialName]
     internal static unsafe std.exception_ptr* AssignExceptionPtr(std.exception_ptr* this_0, std.exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)this_0, (void*)_Rhs);
+        __ExceptionPtrCopy(this_0, _Rhs);
         return this_0;
     }
 
@@ -148,7 +148,7 @@ internal partial class Module1
 
     internal static unsafe fm.conditions.condition* CloneStringMatches(fm.conditions.stringMatches* this_0)
     {
-        fm.conditions.stringMatches* memory = (fm.conditions.stringMatches*)@new((ulong)0x28L);
+        fm.conditions.stringMatches* memory = (fm.conditions.stringMatches*)@new(0x28UL);
         bool constructed = false;
         fm.conditions.stringMatches* result = null;
         try
@@ -163,7 +163,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)memory, (ulong)0x28L);
+                delete(memory, 0x28UL);
             }
         }
         return (fm.conditions.condition*)result;
@@ -171,7 +171,7 @@ internal partial class Module1
 
     internal static unsafe fm.conditions.condition* CloneNamedFieldValue(fm.conditions.namedFieldValue* this_0)
     {
-        fm.conditions.namedFieldValue* memory = (fm.conditions.namedFieldValue*)@new((ulong)0x30L);
+        fm.conditions.namedFieldValue* memory = (fm.conditions.namedFieldValue*)@new(0x30UL);
         bool constructed = false;
         fm.conditions.namedFieldValue* result = null;
         try
@@ -186,7 +186,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)memory, (ulong)0x30L);
+                delete(memory, 0x30UL);
             }
         }
         return (fm.conditions.condition*)result;
@@ -258,9 +258,9 @@ internal partial class Module1
         DisposeMessagesIterator(this_0);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)this_0, (ulong)0x38L);
+            delete(this_0, 0x38UL);
         }
-        return (void*)this_0;
+        return this_0;
     }
 
     internal static unsafe void DestroyHb(std.hb* this_0)
@@ -300,7 +300,7 @@ internal partial class Module1
 
     internal static unsafe Geometry.vector3d* Vector3dAt(std.hr* this_0, ulong _Pos)
     {
-        return (Geometry.vector3d*)(*(long*)this_0 + (long)(_Pos * (ulong)0x18L));
+        return (Geometry.vector3d*)(*(long*)this_0 + (long)(_Pos * 0x18UL));
     }
 
     internal static unsafe void DestroyVector3dVector(std.hr* this_0)
@@ -612,7 +612,7 @@ internal partial class Module1
         if (p != null)
         {
             DestroyMesh3d(p);
-            delete((void*)p, (ulong)8L);
+            delete(p, 8UL);
         }
     }
 
@@ -678,7 +678,7 @@ internal partial class Module1
         {
             eej();
         }
-        ulong bytes = _Count * (ulong)0x18L;
+        ulong bytes = _Count * 0x18UL;
         return (Geometry.vector3d*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
     }
 
@@ -698,7 +698,7 @@ internal partial class Module1
         {
             eej();
         }
-        ulong bytes = _Count * (ulong)0xB0L;
+        ulong bytes = _Count * 0xB0UL;
         return (fm.locString*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
     }
 
@@ -723,7 +723,7 @@ internal partial class Module1
         {
             eej();
         }
-        ulong bytes = _Count * (ulong)0x30L;
+        ulong bytes = _Count * 0x30UL;
         return (fm.directory*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
     }
 
@@ -743,7 +743,7 @@ internal partial class Module1
 
     internal static unsafe ulong GfMaxSize(std.gf* this_0)
     {
-        return (ulong)0x7FFFFFFFFFFFFFFEL;
+        return 0x7FFFFFFFFFFFFFFEUL;
     }
 
     internal static unsafe char* AllocateChars(std.nx* this_0, ulong _Count)
@@ -792,7 +792,7 @@ internal partial class Module1
 
     internal static unsafe char* MoveChars(char* _First1, char* _First2, ulong _Count)
     {
-        memmove((void*)_First1, (void*)_First2, _Count * 2UL);
+        memmove(_First1, _First2, _Count * 2UL);
         return _First1;
     }
 
@@ -801,9 +801,9 @@ internal partial class Module1
         DestroyMesh3d(this_0);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)this_0, (ulong)8L);
+            delete(this_0, 8UL);
         }
-        return (void*)this_0;
+        return this_0;
     }
 
     internal static unsafe std.pm* EyAsPm(std.ey* this_0)
@@ -838,7 +838,7 @@ internal partial class Module1
 
     internal static unsafe ulong NxMaxSize(std.nx* allocator)
     {
-        return (ulong)0x7FFFFFFFFFFFFFFFL;
+        return 0x7FFFFFFFFFFFFFFFUL;
     }
 
     internal static unsafe ulong NzMaxSize(std.nz* allocator)
@@ -986,7 +986,7 @@ internal partial class Module1
         {
             eej();
         }
-        return _Count * (ulong)0x18L;
+        return _Count * 0x18UL;
     }
 
     internal static unsafe void* AllocateStorage(ulong _Bytes)
@@ -1008,7 +1008,7 @@ internal partial class Module1
         {
             eej();
         }
-        return _Count * (ulong)0xB0L;
+        return _Count * 0xB0UL;
     }
 
     internal static ulong DirectoryBytes(ulong _Count)
@@ -1017,7 +1017,7 @@ internal partial class Module1
         {
             eej();
         }
-        return _Count * (ulong)0x30L;
+        return _Count * 0x30UL;
     }
 
     internal static unsafe std.lw* MoveLw(std.lw* _Val)
@@ -1068,7 +1068,7 @@ internal partial class Module1
 
     internal static unsafe fm.genericValue.holderbase* CloneDv(fm.genericValue.dv* this_0)
     {
-        fm.genericValue.dv* memory = (fm.genericValue.dv*)AllocateRawBlock((ulong)0x20L);
+        fm.genericValue.dv* memory = (fm.genericValue.dv*)AllocateRawBlock(0x20UL);
         bool constructed = false;
         fm.genericValue.dv* result = null;
         try
@@ -1083,7 +1083,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                FreeBlock((void*)memory);
+                FreeBlock(memory);
             }
         }
         return (fm.genericValue.holderbase*)result;
@@ -1115,7 +1115,7 @@ internal partial class Module1
         {
             eej();
         }
-        ulong bytes = _Count * (ulong)0x38L;
+        ulong bytes = _Count * 0x38UL;
         return (std.pz*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
     }
 
@@ -1135,7 +1135,7 @@ internal partial class Module1
         {
             eej();
         }
-        ulong bytes = _Count * (ulong)0x30L;
+        ulong bytes = _Count * 0x30UL;
         return (std.qb*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
     }
 
@@ -1173,7 +1173,7 @@ internal partial class Module1
 
     internal static unsafe void DeleteRefSlot(fm.rw* this_0, fm.iRefObj** p)
     {
-        delete((void*)p, (ulong)8L);
+        delete(p, 8UL);
     }
 
     internal static unsafe std.mj* ForwardMj(std.mj* _Arg)
@@ -1183,7 +1183,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocatePxNode(std.mj* _Al, std.px* _Ptr)
     {
-        delete((void*)_Ptr, (ulong)0x50L);
+        delete(_Ptr, 0x50UL);
     }
 
     internal static unsafe std.mo* ForwardMo(std.mo* _Arg)
@@ -1193,7 +1193,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocatePzNode(std.mo* _Al, std.pz* _Ptr)
     {
-        delete((void*)_Ptr, (ulong)0x38L);
+        delete(_Ptr, 0x38UL);
     }
 
     internal static unsafe std.mr* ForwardMr(std.mr* _Arg)
@@ -1203,7 +1203,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateQbNode(std.mr* _Al, std.qb* _Ptr)
     {
-        delete((void*)_Ptr, (ulong)0x30L);
+        delete(_Ptr, 0x30UL);
     }
 
     internal static unsafe std.mt* ForwardMt(std.mt* _Arg)
@@ -1228,7 +1228,7 @@ internal partial class Module1
 
     internal static unsafe void* DirectoryAsVoid(fm.directory* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe std.ns* ForwardNs(std.ns* _Arg)
@@ -1258,7 +1258,7 @@ internal partial class Module1
 
     internal static unsafe void* CharPointerAsVoid(char** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe char** MoveCharPointer(char** _Arg)
@@ -1278,7 +1278,7 @@ internal partial class Module1
 
     internal static unsafe void* SbytePointerAsVoid(sbyte** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe sbyte** MoveSbytePointer(sbyte** _Arg)
