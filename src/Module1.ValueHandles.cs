@@ -115,7 +115,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -142,7 +142,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -169,7 +169,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -196,7 +196,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -223,7 +223,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -250,7 +250,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -277,7 +277,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -304,7 +304,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -331,7 +331,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -358,7 +358,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -385,7 +385,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -412,7 +412,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -439,7 +439,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -466,7 +466,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -493,7 +493,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -520,7 +520,7 @@ internal partial class Module1 {
 
 		} finally {
 			if (!constructed) {
-				Module1.___CxxCallUnwindDelDtor(((delegate*<void*, void>) (&egp)), slot);
+				Module1.___CxxCallUnwindDelDtor(&FreeRawBlock, slot);
 			}
 
 		}
@@ -686,13 +686,13 @@ internal partial class Module1 {
 
 	internal static unsafe fm.NativeElement* AllocateElements(std.StdIterator* self, ulong _Count) {
 		if (_Count > 1152921504606846975UL) {
-			Module1.eej();
+			Module1.ThrowLengthError();
 		}
 
 		ulong byteCount = _Count * 16UL;
 		void *block;
 		if ((byteCount >= 4096UL)) {
-			block = Module1.eyb(byteCount);
+			block = Module1.AllocateLargeBlock(byteCount);
 		} else if ((byteCount != 0UL)) {
 			block = Module1.@new(byteCount);
 		} else {
@@ -727,13 +727,13 @@ internal partial class Module1 {
 
 	internal static unsafe msclr.ManagedPointerIterator* AllocateRange(std.StdAllocatorTag* self, ulong _Count) {
 		if (_Count > 2305843009213693951UL) {
-			Module1.eej();
+			Module1.ThrowLengthError();
 		}
 
 		ulong byteCount = _Count * 8UL;
 		void *block;
 		if ((byteCount >= 4096UL)) {
-			block = Module1.eyb(byteCount);
+			block = Module1.AllocateLargeBlock(byteCount);
 		} else if ((byteCount != 0UL)) {
 			block = Module1.@new(byteCount);
 		} else {

@@ -21,7 +21,7 @@ internal static unsafe partial class Module1
     {
         if (_Count > 329406144173384850UL)
         {
-            eej();
+            ThrowLengthError();
         }
         return _Count * 56UL;
     }
@@ -50,14 +50,14 @@ internal static unsafe partial class Module1
     {
         if (_Count > 230584300921369395UL)
         {
-            eej();
+            ThrowLengthError();
         }
         ulong _Size = _Count * 80UL;
         void* pVoid
             ;
         if (_Size >= 4096UL)
         {
-            pVoid = eyb(_Size);
+            pVoid = AllocateLargeBlock(_Size);
         }
         else
         {
@@ -185,7 +185,7 @@ internal static unsafe partial class Module1
     {
         if (_Count > 230584300921369395UL)
         {
-            eej();
+            ThrowLengthError();
         }
         return _Count * 80UL;
     }
@@ -550,14 +550,14 @@ internal static unsafe partial class Module1
     {
         if (_Count > 4611686018427387903UL)
         {
-            eej();
+            ThrowLengthError();
         }
         ulong _Size = (ulong)(_Count * 4);
         void* pVoid
             ;
         if (_Size >= 4096UL)
         {
-            pVoid = eyb(_Size);
+            pVoid = AllocateLargeBlock(_Size);
         }
         else
         {
@@ -618,7 +618,7 @@ internal static unsafe partial class Module1
     {
         if (_Count > 4611686018427387903UL)
         {
-            eej();
+            ThrowLengthError();
         }
         return _Count * 4;
     }

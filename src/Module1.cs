@@ -676,10 +676,10 @@ internal partial class Module1
     {
         if (_Count > 768614336404564650UL)
         {
-            eej();
+            ThrowLengthError();
         }
         ulong bytes = _Count * 0x18UL;
-        return (Geometry.vector3d*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
+        return (Geometry.vector3d*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : AllocateLargeBlock(bytes));
     }
 
     internal static unsafe std.nq* PaAsNq(std.pa* this_0)
@@ -696,10 +696,10 @@ internal partial class Module1
     {
         if (_Count > 104811045873349725UL)
         {
-            eej();
+            ThrowLengthError();
         }
         ulong bytes = _Count * 0xB0UL;
-        return (fm.locString*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
+        return (fm.locString*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : AllocateLargeBlock(bytes));
     }
 
     internal static unsafe std.pb* OpaqueBlockBAsPb(std.OpaqueBlockB* this_0)
@@ -721,10 +721,10 @@ internal partial class Module1
     {
         if (_Count > 384307168202282325UL)
         {
-            eej();
+            ThrowLengthError();
         }
         ulong bytes = _Count * 0x30UL;
-        return (fm.directory*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
+        return (fm.directory*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : AllocateLargeBlock(bytes));
     }
 
     internal static unsafe std.nx* LsAsNx(std.ls* this_0)
@@ -750,10 +750,10 @@ internal partial class Module1
     {
         if (_Count > 9223372036854775807UL)
         {
-            eej();
+            ThrowLengthError();
         }
         ulong bytes = _Count * 2UL;
-        return (char*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
+        return (char*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : AllocateLargeBlock(bytes));
     }
 
     internal static unsafe std.nz* LtAsNz(std.lt* this_0)
@@ -777,7 +777,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* AllocateSbytes(std.nz* this_0, ulong _Count)
     {
-        return (sbyte*)((_Count < 4096UL) ? ((_Count == 0UL) ? null : @new(_Count)) : eyb(_Count));
+        return (sbyte*)((_Count < 4096UL) ? ((_Count == 0UL) ? null : @new(_Count)) : AllocateLargeBlock(_Count));
     }
 
     internal static unsafe void AssignSbyte(sbyte* _Left, sbyte* _Right)
@@ -984,7 +984,7 @@ internal partial class Module1
     {
         if (_Count > 768614336404564650UL)
         {
-            eej();
+            ThrowLengthError();
         }
         return _Count * 0x18UL;
     }
@@ -993,7 +993,7 @@ internal partial class Module1
     {
         if (_Bytes >= 4096UL)
         {
-            return eyb(_Bytes);
+            return AllocateLargeBlock(_Bytes);
         }
         if (_Bytes != 0UL)
         {
@@ -1006,7 +1006,7 @@ internal partial class Module1
     {
         if (_Count > 104811045873349725UL)
         {
-            eej();
+            ThrowLengthError();
         }
         return _Count * 0xB0UL;
     }
@@ -1015,7 +1015,7 @@ internal partial class Module1
     {
         if (_Count > 384307168202282325UL)
         {
-            eej();
+            ThrowLengthError();
         }
         return _Count * 0x30UL;
     }
@@ -1029,7 +1029,7 @@ internal partial class Module1
     {
         if (_Count > 9223372036854775807UL)
         {
-            eej();
+            ThrowLengthError();
         }
         return _Count * 2UL;
     }
@@ -1113,10 +1113,10 @@ internal partial class Module1
     {
         if (_Count > 329406144173384850UL)
         {
-            eej();
+            ThrowLengthError();
         }
         ulong bytes = _Count * 0x38UL;
-        return (std.pz*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
+        return (std.pz*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : AllocateLargeBlock(bytes));
     }
 
     internal static unsafe std.mq* FaAsMqConst(std.fa* this_0)
@@ -1133,10 +1133,10 @@ internal partial class Module1
     {
         if (_Count > 384307168202282325UL)
         {
-            eej();
+            ThrowLengthError();
         }
         ulong bytes = _Count * 0x30UL;
-        return (std.qb*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : eyb(bytes));
+        return (std.qb*)((bytes < 4096UL) ? ((bytes == 0UL) ? null : @new(bytes)) : AllocateLargeBlock(bytes));
     }
 
     internal static unsafe std.nx* GetNx(std.nx* this_0)

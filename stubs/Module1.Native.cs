@@ -12,10 +12,9 @@ internal static unsafe partial class Module1
     // C++ runtime
     internal static void* @new(ulong size) { return NativeMemory.Alloc((nuint)size); }
     internal static void delete(void* p, ulong size) { NativeMemory.Free(p); }
-    internal static void* eyb(ulong size) { return NativeMemory.Alloc((nuint)size); }
+    internal static void* AllocateLargeBlock(ulong size) { return NativeMemory.Alloc((nuint)size); }
     internal static void* AllocateRawBlock(ulong size) { return NativeMemory.Alloc((nuint)size); }
     internal static void FreeRawBlock(void* p) { NativeMemory.Free(p); }
-    internal static void egp(void* p) { FreeRawBlock(p); }
 
     internal static void* memmove(void* dest, void* src, ulong count)
     {
@@ -23,7 +22,7 @@ internal static unsafe partial class Module1
         return dest;
     }
 
-    internal static void eej() { throw new InvalidOperationException("vector too long"); }
+    internal static void ThrowLengthError() { throw new InvalidOperationException("vector too long"); }
 
     internal static void ___CxxCallUnwindDelDtor(delegate*<void*, void> dtor, void* p) { dtor(p); }
 
