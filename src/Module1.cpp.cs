@@ -477,7 +477,7 @@ internal static unsafe partial class Module1
 
     internal static void InitializePi()
     {
-        ajq = global::System.Math.Atan(1.0) * 4.0;
+        Pi = global::System.Math.Atan(1.0) * 4.0;
     }
 
     internal static unsafe fm.NativeDate* AsDateFromTimestamp(fm.timestamp* d)
@@ -907,7 +907,7 @@ internal static unsafe partial class Module1
 
     internal static void InitializePi2()
     {
-        ajq = global::System.Math.Atan(1.0) * 4.0;
+        Pi = global::System.Math.Atan(1.0) * 4.0;
     }
 
     internal static unsafe double GetVectorX(Geometry.vector3d* d)

@@ -194,7 +194,7 @@ internal partial class Module1
 
     internal static void InitPi()
     {
-        ajq = Math.Atan(1.0) * 4.0;
+        Pi = Math.Atan(1.0) * 4.0;
     }
 
     [SpecialName]

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 
 internal static unsafe partial class Module1
 {
-    internal static double ajq;
+    internal static double Pi;
 
     // C++ runtime
     internal static void* @new(ulong size) { return NativeMemory.Alloc((nuint)size); }
