@@ -18,10 +18,10 @@ internal partial class Module1 {
 	internal static unsafe void* DestroyGenericValue(fm.genericValue* self, uint flags) {
 		Module1.epa(((fm.GenericNode*) self));
 		if ((((flags & 1)) != 0U)) {
-			Module1.delete(((void*) self), 16UL);
+			Module1.delete(self, 16UL);
 		}
 
-		return ((void*) self);
+		return self;
 	}
 
 	internal static unsafe void CopyAssignTraits(std.aam* self, std.aam* _Right) {
